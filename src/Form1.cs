@@ -915,12 +915,47 @@ namespace FireScoping
                 return -1;
             }
 
+			string outdir = RunLMSTables(new string[] {"Attributes", "FVS-FFE: Potential Fire Report"}, debug);
+
+			//Process the FFE cache data files
+			string FFEFile = Directory.GetFiles(outdir, "*FVS-FFE*")[0].ToString();
+
+            //Process FFE Data
+			FFEYear FFEDict = new FFEYear();
+			// A file whose name contains "FVS-FFE" must exist in the output folder; the first one
+			// Directory.GetFiles returns is used, and none throws at the index. InitYear limits
+			// the FFE rows to that one year, and a null InitYear keeps every year.
+			FFEDict = ProcessFFE(FFEFile, m_LMSFileData.InitYear);
+
+
+			//Process Attribute Data
+			string AttFile = Directory.GetFiles(outdir, "*Attributes*")[0].ToString();
+			// A file whose name contains "Attributes" must exist too; again the first match is
+			// used.
+			AttStand AttDict = new AttStand();
+			AttDict = ProcessAttributes(AttFile);	
+
+            OutDist ClassDists = new OutDist();
+            ClassDists = CreateClassVarDists(FFEDict, AttDict);
+            WriteToClassVarDistTemplate(ClassDists, workbook);	
+
+			statusBar.Text = ("");
+            return 0;
+
+        }
+
+        /// <summary>
+        /// Has LMS write the named reports into Cache/FireDataTemp and returns that folder.
+        /// RunFFEDists, LoadLMSPortfolio and the Run outputs all start LMS here.
+        /// </summary>
+        public string RunLMSTables(string[] Reports, [MarshalAs(UnmanagedType.U1)] bool debug) 
+        {
 			string cacheDir = m_LMSFileData.Cache;
 			string filepath = this.FolioPath;
             string outdir = Path.Combine(cacheDir,"FireDataTemp");
 
-			// Each run empties the output folder of files; subfolders are left. The *FVS-FFE* and
-			// *Attributes* lookups below then see only files written after this point. The
+			// Each run empties the output folder of files; subfolders are left. The callers' report
+			// lookups then see only files written after this point. The
 			// FileMode.CreateNew open below also cannot meet a leftover fire_scoping.inp.
 			if ( Directory.Exists(outdir) ) 
             {
@@ -950,8 +985,10 @@ namespace FireScoping
 			SimWrite.WriteLine(filestr);
 			filestr =  "Outputdir=" + outdir;
 			SimWrite.WriteLine(filestr);
-			SimWrite.WriteLine("Attributes");
-			SimWrite.WriteLine("FVS-FFE: Potential Fire Report");
+			foreach (string report in Reports) 
+            {
+				SimWrite.WriteLine(report);
+			}
 			SimWrite.Flush();
 			SimWrite.Close();
 			SimFile.Close();
@@ -960,7 +997,7 @@ namespace FireScoping
             //Open a LMSlite dos command window to run the fire simulation, wait, then
             //process the resulting files.
             Process FFEProcess = new Process();
-            string FFEoutdir = m_LMSPath + "\\Python.exe ";
+            string FFEoutdir = m_LMSPath + "\\Python.exe";
             FFEProcess.StartInfo.FileName = FFEoutdir;
 			// In debug mode -i leaves Python interactive after the script, with the console
 			// visible. WaitForExit returns only when the interpreter exits, so the run goes on
@@ -982,31 +1019,7 @@ namespace FireScoping
             // nor responds until the script exits.
             FFEProcess.WaitForExit();
 
-			//Process the FFE cache data files
-			string FFEFile = Directory.GetFiles(outdir, "*FVS-FFE*")[0].ToString();
-
-            //Process FFE Data
-			FFEYear FFEDict = new FFEYear();
-			// A file whose name contains "FVS-FFE" must exist in the output folder; the first one
-			// Directory.GetFiles returns is used, and none throws at the index. InitYear limits
-			// the FFE rows to that one year, and a null InitYear keeps every year.
-			FFEDict = ProcessFFE(FFEFile, m_LMSFileData.InitYear);
-
-
-			//Process Attribute Data
-			string AttFile = Directory.GetFiles(outdir, "*Attributes*")[0].ToString();
-			// A file whose name contains "Attributes" must exist too; again the first match is
-			// used.
-			AttStand AttDict = new AttStand();
-			AttDict = ProcessAttributes(AttFile);	
-
-            OutDist ClassDists = new OutDist();
-            ClassDists = CreateClassVarDists(FFEDict, AttDict);
-            WriteToClassVarDistTemplate(ClassDists, workbook);	
-
-			statusBar.Text = ("");
-            return 0;
-
+            return outdir;
         }
 
         //Build/insert FFE data into year/stand arrays
@@ -2221,7 +2234,7 @@ namespace FireScoping
                             }
                         }
 
-                        if (skipLine == false)
+                        if (skipLine == false && fields.Length == 21)
                         {
                             if (FFEDict != null) 
                             {   
@@ -2548,46 +2561,7 @@ namespace FireScoping
 							strHolder = GetMTStrData(StrDict, currYear, currStand);
 							acres = attHolder.Acres;
 
-							// Crowning Index and Torching Index are read only in the Severe
-							// branch. This matches the choices weatherCombo_SelectedIndexChanged
-							// offers for each weather setting.
-							if ( string.Compare(weatherstr, "Severe") == 0 ) 
-                            {
-								if ( string.Compare(categoryVar, "Crowning Index") == 0 ) 
-                                {
-                                    value = Convert.ToString(ffeHolder.CI);
-								}
-								else if ( string.Compare(categoryVar, "Torching Index") == 0 ) 
-                                {
-									value = Convert.ToString(ffeHolder.TI);
-								}
-								else if ( string.Compare(categoryVar, "Fire Type") == 0 ) 
-                                {
-									value = Convert.ToString(ffeHolder.SevFT);
-								}
-								else if ( string.Compare(categoryVar, "Flame Length") == 0 ) 
-                                {
-									value = Convert.ToString(ffeHolder.SevFL);
-								}
-								else if ( string.Compare(categoryVar, "% Basal Area Mortality") == 0 ) 
-                                {
-									value = Convert.ToString(ffeHolder.SevBAMort);
-								}
-							}
-							else { //moderate weather
-								if ( string.Compare(categoryVar, "Fire Type") == 0 ) 
-                                {
-									value = Convert.ToString(ffeHolder.ModFT);
-								}
-								else if ( string.Compare(categoryVar, "Flame Length") == 0 ) 
-                                {
-									value = Convert.ToString(ffeHolder.ModFL);
-								}
-								else if ( string.Compare(categoryVar, "% Basal Area Mortality") == 0 ) 
-                                {
-									value = Convert.ToString(ffeHolder.ModBAMort);
-								}
-							}
+							value = ClassVarValue(ffeHolder, weatherstr, categoryVar);
 
 							string cValue = null;
 							cValue = ClassName(value, ClassBins);
@@ -2711,6 +2685,57 @@ namespace FireScoping
 			return outDict;
         }
         
+        /// <summary>
+        /// The value of the classification variable for this weather in one stand's FFE data, as
+        /// text, or null for a variable that the weather does not offer. CreateOutputDistributions
+        /// and the map tables both classify it.
+        /// </summary>
+        public string ClassVarValue(FFEData ffeHolder, string weatherstr, string categoryVar) 
+        {
+            string value = null;
+            // Crowning Index and Torching Index are read only in the Severe
+            // branch. This matches the choices weatherCombo_SelectedIndexChanged
+            // offers for each weather setting.
+            if ( string.Compare(weatherstr, "Severe") == 0 )
+            {
+                if ( string.Compare(categoryVar, "Crowning Index") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.CI);
+                }
+                else if ( string.Compare(categoryVar, "Torching Index") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.TI);
+                }
+                else if ( string.Compare(categoryVar, "Fire Type") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.SevFT);
+                }
+                else if ( string.Compare(categoryVar, "Flame Length") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.SevFL);
+                }
+                else if ( string.Compare(categoryVar, "% Basal Area Mortality") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.SevBAMort);
+                }
+            }
+            else { //moderate weather
+                if ( string.Compare(categoryVar, "Fire Type") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.ModFT);
+                }
+                else if ( string.Compare(categoryVar, "Flame Length") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.ModFL);
+                }
+                else if ( string.Compare(categoryVar, "% Basal Area Mortality") == 0 )
+                {
+                    value = Convert.ToString(ffeHolder.ModBAMort);
+                }
+            }
+            return value;
+        }
+
         //Get the name of the bin this value falls into.  First checks to see if the value is
         //a string or a float.
         public string ClassName(string Value, ListView ClassBins) 
