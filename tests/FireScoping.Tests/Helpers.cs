@@ -133,7 +133,7 @@ namespace FireScoping.Tests
 		/// <summary>
 		/// Answers the modal dialogs that the next call opens, one answer each, in order. Each
 		/// answer gets the dialog's form and closes it. The list that comes back names the dialogs
-		/// answered; one past the answers is cancelled and listed as "unexpected".
+		/// answered; one past the answers, or one whose answer fails, is cancelled and listed.
 		/// </summary>
 		public static List<string> Answer(params Action<Form>[] answers) 
 		{
@@ -161,7 +161,15 @@ namespace FireScoping.Tests
 						else 
 						{
 							seen.Add(dialog.GetType().Name);
-							queue.Dequeue()(dialog);
+							try 
+							{
+								queue.Dequeue()(dialog);
+							}
+							catch ( Exception e ) 
+							{
+								seen.Add("failed " + e.Message);
+								dialog.DialogResult = DialogResult.Cancel;
+							}
 						}
 						return;
 					}
@@ -173,6 +181,11 @@ namespace FireScoping.Tests
 
 		public static void Accept(Form dialog) 
 		{
+			if ( dialog.AcceptButton == null ) 
+			{
+				dialog.DialogResult = DialogResult.OK;
+				return;
+			}
 			dialog.AcceptButton.PerformClick();
 		}
 
