@@ -3795,7 +3795,8 @@ namespace FireScoping
 
         /// <summary>
         /// Starts the PDF by its path, so the system's handler for .pdf files opens it. The guide
-        /// must be in m_CallDir.
+        /// must be in m_CallDir. Mono starts only programs by path and refuses a document with
+        /// access denied; xdg-open then hands the PDF to the handler.
         /// </summary>
         public void OpenUsersGuide() 
         {
@@ -3803,7 +3804,16 @@ namespace FireScoping
             Process pdfViewer = new Process();
             string filepath = Path.Combine(m_CallDir, "LMS_Fire_Scoping_Users_Guide.pdf");
             pdfViewer.StartInfo.FileName = filepath;
-            pdfViewer.Start();
+            try 
+            {
+                pdfViewer.Start();
+            }
+            catch (Win32Exception) 
+            {
+                pdfViewer.StartInfo.FileName = "xdg-open";
+                pdfViewer.StartInfo.Arguments = "\"" + filepath + "\"";
+                pdfViewer.Start();
+            }
         }
 
         

@@ -8,8 +8,8 @@ using static FireScoping.Tests.Helpers;
 namespace FireScoping.Tests
 {
 	/// <summary>
-	/// Editing the bins, saving and loading a classification, Configure > Excel Output and
-	/// Help > About.
+	/// Editing the bins, saving and loading a classification, Configure > Excel Output,
+	/// Help > About and the User's Guide.
 	/// </summary>
 	public class BinTests
 	{
@@ -147,6 +147,13 @@ namespace FireScoping.Tests
 
 			Assert.Equal(new[] {"AboutDialog"}, seen);
 			Assert.Equal(form.Text, text);
+		}
+
+		[Fact]
+		public void TheUsersGuideLiesBesideTheProgram() 
+		{
+			string guide = Path.Combine(NewForm().m_CallDir, "LMS_Fire_Scoping_Users_Guide.pdf");
+			Assert.StartsWith("%PDF-", File.ReadAllText(guide));
 		}
 	}
 }

@@ -78,7 +78,7 @@ namespace FireScoping.Tests
 			Form1 form = new Form1();
 			form.m_LMSFileData = new Form1.LMSFileData();
 			form.InitializeStructs();
-			form.m_CallDir = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+			form.m_CallDir = AppDomain.CurrentDomain.BaseDirectory;
 			form.m_LMSPath = LMSFolder;
 			form.m_LMSFolioPath = Directory.GetCurrentDirectory();
 			form.Show();
