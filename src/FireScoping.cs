@@ -1,10 +1,8 @@
 namespace FireScoping
 {
 	using System;
-	using System.Drawing;
 	using System.Windows.Forms;
 	using System.IO;
-	using System.Diagnostics;
 	using System.Runtime.InteropServices;
 	using System.Text;
 	using NPOI.HSSF.UserModel;
