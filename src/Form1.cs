@@ -523,7 +523,7 @@ namespace FireScoping
                 if ( binIndex == 0  ) 
                 {
                     MoveUpButton.Enabled = false;
-                    MoveDownButton.Enabled = true;
+                    MoveDownButton.Enabled = ltv.Items.Count != 1;
                 }
                 else if ( binIndex == ltv.Items.Count - 1 && ltv.Items.Count != 1 )
                 {

@@ -63,6 +63,15 @@ namespace FireScoping.Tests
 			Select(form, 1);
 			Call(form, "removeBinButton_Click");
 			Assert.Equal(new[] {"3|2|4", "5|4|6", "7|6|8", "high|10|99", "9|8|10"}, Rows(form));
+
+			// A single row can move neither way.
+			while ( form.BinCount > 1 ) 
+			{
+				Select(form, 0);
+				Call(form, "removeBinButton_Click");
+			}
+			Select(form, 0);
+			Assert.False(Field<Button>(form, "MoveDownButton").Enabled);
 		}
 
 		[Fact]
