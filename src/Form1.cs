@@ -1237,7 +1237,7 @@ namespace FireScoping
 		public MTStrYear InsertMTStrData(MTStrYear List, string Year, string Stand, MTStrData InData) 
         {
 			// Same layout and head handling as InsertFFEData. A stand already present for the year
-			// is not replaced; the method returns null instead of the list.
+			// is not replaced; its first row is kept.
 			if ( List == null ) 
             {
 				List = new MTStrYear();
@@ -1316,9 +1316,9 @@ namespace FireScoping
 					}
 					else 
                     {
-						//This should never execute since an error would have been 
-						//detected above when inserting other data for this stand.
-						return null;
+						//The stand is repeated for this year, as after repeated simulations
+						//without flushing the cache; keep the first row.
+						return List;
 					}
 				}
             }
@@ -1436,7 +1436,7 @@ namespace FireScoping
 		public SumYear InsertSumData(SumYear List, string Year, string Stand, SumData InData) 
         {
 			// Same layout and head handling as InsertFFEData. A stand already present for the year
-			// is not replaced; the method returns null instead of the list.
+			// is not replaced; its first row is kept.
 			if ( List == null ) 
             {
 				List = new SumYear();
@@ -1515,9 +1515,9 @@ namespace FireScoping
 					}
 					else 
                     {
-						//This should never execute since an error would have been 
-						//detected above when inserting other data for this stand.
-						return null;
+						//The stand is repeated for this year, as after repeated simulations
+						//without flushing the cache; keep the first row.
+						return List;
 					}
 				}
             }

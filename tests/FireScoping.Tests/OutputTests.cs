@@ -135,7 +135,11 @@ namespace FireScoping.Tests
 		[Fact]
 		public void RunWritesTheMapperTableWithTheTickedStandData() 
 		{
-			Form1 form = Load(MakePortfolio());
+			// A stand repeated for a year, as after repeated simulations, keeps its first row.
+			string folio = MakePortfolio();
+			File.AppendAllText(Path.Combine(Path.GetDirectoryName(folio), "reports/Summary.csv"), "2000,A,TOTAL,8.5,8,999,40,110,210,30,3000\n");
+			File.AppendAllText(Path.Combine(Path.GetDirectoryName(folio), "reports/Structure.csv"), "2000,A,LP,DENSE,SEIS\n");
+			Form1 form = Load(folio);
 			form.flagLandViz = 1;
 			form.m_ArcFlag = 1;
 			Pick(form, "Moderate", "Fire Type");
