@@ -139,7 +139,7 @@ namespace FireScoping.Tests
 		public void ProcessFFEReadsWeatherLinesWholeRowsOfTheYearAndFuelModelSlices() 
 		{
 			string file = Path.GetTempFileName();
-			File.WriteAllText(file, ";Potential Fire Report\n" + Weather
+			File.WriteAllText(file, ";Potential Fire Report\n" + Weather + "\n"
 				+ "2000,A,3,1,4.5,1.5,PASSIVE,SURFACE,0.5,0.1,20,30,5,0.10,60,10,50,8,0.3,0.2,\"10  50   2  30   8  20\"\n"
 				+ "2000,B,3,1,4.5,1.5,PASSIVE,SURFACE,0.5,0.1,20,30,5,0.10,60,10,50,8,0.3,\"8 100\"\n"
 				+ "2010,A,3,1,7.5,1.5,ACTIVE,SURFACE,0.5,0.1,20,30,5,0.25,60,10,50,8,0.3,0.2,\"8  60  10  40\"\n");
