@@ -567,6 +567,9 @@ namespace FireScoping
             string str = weatherCombo.Text.ToString();
 			classCombo.Text = "-- Select Classification Variable --";
             this.listBins.Clear(); 
+            flagClass = 0;
+            runButton.Enabled = false;
+            btn_SaveClass.Enabled = false;
             if (string.Compare(str, "Severe") == 0)
             {
                 classCombo.Items.Add("Crowning Index");
@@ -2277,6 +2280,8 @@ namespace FireScoping
                                     {
                                         m_int_StartupBail = 1;
                                         Application.Exit();
+                                        csvReader.Close();
+                                        csvFile.Close();
                                         return null;
                                     }
                                 }
@@ -3743,6 +3748,7 @@ namespace FireScoping
             {
                 LoadLMSPortfolio(temp);
             }
+            Marshal.FreeHGlobal((IntPtr)temp);
 
         }
 
