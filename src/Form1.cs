@@ -905,7 +905,7 @@ namespace FireScoping
 		/// classification-distribution workbook. Returns 0 when finished and -1 when the save
 		/// dialog is cancelled.
 		/// </summary>
-		public int RunFFEDists([MarshalAs(UnmanagedType.U1)] bool debug) 
+		public int RunFFEDists(bool debug) 
         {
 			statusBar.Text = "Creating Classification Variable distributions.  Please wait.";
 			
@@ -951,7 +951,7 @@ namespace FireScoping
         /// Has LMS write the named reports into Cache/FireDataTemp and returns that folder.
         /// RunFFEDists, LoadLMSPortfolio and the Run outputs all start LMS here.
         /// </summary>
-        public string RunLMSTables(string[] Reports, [MarshalAs(UnmanagedType.U1)] bool debug) 
+        public string RunLMSTables(string[] Reports, bool debug) 
         {
 			string cacheDir = m_LMSFileData.Cache;
 			string filepath = this.FolioPath;
@@ -1183,7 +1183,6 @@ namespace FireScoping
 		}
  
         //Determines if the year/stand tree structure has a given year
-        [return: MarshalAs(UnmanagedType.U1)]
 		public bool FFEHasYear(FFEYear List, string Year)
         {
             // Linear scan; a null list has no years.
@@ -1207,7 +1206,6 @@ namespace FireScoping
 		}
 
         //Determines if the stands tree structure has a given stand
-        [return: MarshalAs(UnmanagedType.U1)]
 		public bool FFEHasStand(FFEStand List, string Stand)
         {
             bool hasit = false; 
@@ -1381,7 +1379,6 @@ namespace FireScoping
 		}
  
         //Determines if the year/stand tree structure has a given year
-        [return: MarshalAs(UnmanagedType.U1)]
 		public bool MTStrHasYear(MTStrYear List, string Year)
         {
             bool hasit = false; 
@@ -1404,7 +1401,6 @@ namespace FireScoping
 		}
 
         //Determines if the stands tree structure has a given stand
-        [return: MarshalAs(UnmanagedType.U1)]
 		public bool MTStrHasStand(MTStrStand List, string Stand)
         {
             bool hasit = false; 
@@ -1580,7 +1576,6 @@ namespace FireScoping
 		}
  
         //Determines if the year/stand tree structure has a given year
-        [return: MarshalAs(UnmanagedType.U1)]
 		public bool SumHasYear(SumYear List, string Year)
         {
             bool hasit = false; 
@@ -1603,7 +1598,6 @@ namespace FireScoping
 		}
 
         //Determines if the stands tree structure has a given stand
-        [return: MarshalAs(UnmanagedType.U1)]
 		public bool SumHasStand(SumStand List, string Stand)
         {
             bool hasit = false; 
@@ -1688,7 +1682,6 @@ namespace FireScoping
 		}
 
 		//Determines if the stand tree structure has a given stand
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool AttHasStand(AttStand List, string Stand)
 		{
 			bool hasit = false; 
@@ -1952,7 +1945,6 @@ namespace FireScoping
 			return outData;
 		}   
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool OutputHasDist(OutDist List, string Distribution)
         {
             bool hasit = false; 
@@ -1974,7 +1966,6 @@ namespace FireScoping
 			return hasit;
         }
  
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool OutputHasYear(OutYear List, string Year)
         {
             bool hasit = false; 
@@ -1996,7 +1987,6 @@ namespace FireScoping
 			return hasit;
         }
         
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool OutputHasBin(OutBin List, string Bin)
         {
             bool hasit = false; 
@@ -2018,7 +2008,6 @@ namespace FireScoping
 			return hasit;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool OutputHasClass(OutClass List, string Class)
         {
             bool hasit = false; 
