@@ -193,7 +193,7 @@ namespace FireScoping
 			column = new ColumnHeader();
 			column.Text = "Name";
 			column.Width = avgwidth;
-			this.set_listBinsColumn(0, column);
+			this.InsertListBinsColumn(0, column);
 
 			if ( numBins == null ) 
 			{
@@ -201,7 +201,7 @@ namespace FireScoping
 				column.Text = "Class";
 				column.Width = avgwidth;
 				column.TextAlign = HorizontalAlignment.Right;
-				this.set_listBinsColumn(1, column);
+				this.InsertListBinsColumn(1, column);
 
 				OutBinsCat catBins = m_OutModFTBins;
 				if ( severe ) 
@@ -219,13 +219,13 @@ namespace FireScoping
 				column.Text = "Minimum";
 				column.Width = avgwidth;
 				column.TextAlign = HorizontalAlignment.Right;
-				this.set_listBinsColumn(1, column);
+				this.InsertListBinsColumn(1, column);
 
 				column = new ColumnHeader();
 				column.Text = "Maximum";
 				column.Width = avgwidth;
 				column.TextAlign = HorizontalAlignment.Right;
-				this.set_listBinsColumn(2, column);
+				this.InsertListBinsColumn(2, column);
 
 				// With nothing loaded MakeNumBins gives a single node with no name: no rows.
 				for ( ; numBins != null && numBins.Name != null; numBins = numBins.link ) 

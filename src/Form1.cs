@@ -725,7 +725,7 @@ namespace FireScoping
         }
 
         //Insert a new column at the column index passed in as argument 1
-        public void set_listBinsColumn(int index, ColumnHeader ColHeader) 
+        public void InsertListBinsColumn(int index, ColumnHeader ColHeader) 
         {
             this.listBins.Columns.Insert(index, ColHeader);
         }
@@ -751,7 +751,7 @@ namespace FireScoping
         }
 
         //Clear out all items in the ListView
-        public void set_listBinClear() 
+        public void ClearListBins() 
         {
             // ListView.Clear removes the columns too, so headers must be added again before new
             // rows.
@@ -3929,7 +3929,7 @@ namespace FireScoping
 			// each; over 2 columns it gives 128.
 			int avgwidth = width/numCol;
             column.Width = avgwidth;
-			this.set_listBinsColumn(0, column);
+			this.InsertListBinsColumn(0, column);
 
 			//Lower limit / Class
 			column = new ColumnHeader();
@@ -3945,7 +3945,7 @@ namespace FireScoping
 			}
 			column.Width = avgwidth;
 			column.TextAlign = HorizontalAlignment.Right;
-			this.set_listBinsColumn(1, column);
+			this.InsertListBinsColumn(1, column);
 
 			if ( numCol == 3) 
             {
@@ -3954,7 +3954,7 @@ namespace FireScoping
 				column.Text = "Maximum";
 				column.Width = width/3;
 				column.TextAlign = HorizontalAlignment.Right;
-				this.set_listBinsColumn(2, column);
+				this.InsertListBinsColumn(2, column);
 			}
 
             ListViewItem theitem = new ListViewItem(fields);
