@@ -599,7 +599,7 @@ namespace FireScoping
             this.btnOK.Name = "btnOK";
             this.btnOK.TabIndex = 40;
             this.btnOK.Text = "OK";
-            this.btnOK.Click += new System.EventHandler(this.button9_Click);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 
@@ -608,7 +608,7 @@ namespace FireScoping
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.TabIndex = 41;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.Click += new System.EventHandler(this.button10_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // ExtraMapData
             // 
@@ -636,7 +636,7 @@ namespace FireScoping
 		/// OK closes the dialog with DialogResult.OK because btnOK.DialogResult is set in
 		/// InitializeComponent. This handler adds nothing to that.
 		/// </summary>
-		private void button9_Click(object sender, System.EventArgs e)
+		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 
 		}
@@ -645,7 +645,7 @@ namespace FireScoping
 		/// Escape also lands here because the form's CancelButton is btnCancel. The button's
 		/// DialogResult.Cancel is what closes the dialog.
 		/// </summary>
-		private void button10_Click(object sender, System.EventArgs e)
+		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 
 		}

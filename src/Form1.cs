@@ -341,7 +341,7 @@ namespace FireScoping
             this.listBins.Size = new System.Drawing.Size(256, 152);
             this.listBins.TabIndex = 3;
             this.listBins.View = System.Windows.Forms.View.Details;
-            this.listBins.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
+            this.listBins.SelectedIndexChanged += new System.EventHandler(this.listBins_SelectedIndexChanged);
             // 
             // editBinButton
             // 
@@ -511,7 +511,7 @@ namespace FireScoping
         /// Up is off for the first row and Down is off for the last. With no selection, all four
         /// bin buttons are off.
         /// </summary>
-        private void listView1_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void listBins_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ListView ltv = this.listBins; //I HATE command line redundancy.
             if ( ltv.SelectedItems.Count > 0 ) 
