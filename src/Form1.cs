@@ -2992,26 +2992,26 @@ namespace FireScoping
             // Uses the ProcessFFE column layout. It is called only for rows actually stored, so a
             // duplicate kept out by the dialog does not affect min/max. Fields 2 and 3 feed the
             // surface flame-length stats.
-            float cbd, cb, ci, ti, ptm, pts, flm, fls, mort, bam, cum, smk, sev3plus, mod3plus;
+            float cbd, cb, ci, ti, ptm, pts, flm, fls, mort, bam, cum, smk, sevSurFL, modSurFL;
 
-            sev3plus = Convert.ToSingle(fields[2]);
-            if ( sev3plus > m_FFEStats.MaxSevSurFL ) 
+            sevSurFL = Convert.ToSingle(fields[2]);
+            if ( sevSurFL > m_FFEStats.MaxSevSurFL ) 
             {
-                m_FFEStats.MaxSevSurFL = sev3plus;
+                m_FFEStats.MaxSevSurFL = sevSurFL;
             }
-            if ( sev3plus < m_FFEStats.MinSevSurFL) 
+            if ( sevSurFL < m_FFEStats.MinSevSurFL) 
             {
-                m_FFEStats.MinSevSurFL = sev3plus;
+                m_FFEStats.MinSevSurFL = sevSurFL;
             }
 
-            mod3plus = Convert.ToSingle(fields[3]);
-            if ( mod3plus > m_FFEStats.MaxModSurFL ) 
+            modSurFL = Convert.ToSingle(fields[3]);
+            if ( modSurFL > m_FFEStats.MaxModSurFL ) 
             {
-                m_FFEStats.MaxModSurFL = mod3plus;
+                m_FFEStats.MaxModSurFL = modSurFL;
             }
-            if ( mod3plus < m_FFEStats.MinModSurFL) 
+            if ( modSurFL < m_FFEStats.MinModSurFL) 
             {
-                m_FFEStats.MinModSurFL = mod3plus;
+                m_FFEStats.MinModSurFL = modSurFL;
             }
 
             fls = Convert.ToSingle(fields[4]);
@@ -3039,24 +3039,24 @@ namespace FireScoping
 			m_FFEStats.sevFireType = AddCatBin(m_FFEStats.sevFireType, fields[6].Trim());
 
 
-            ptm = Convert.ToSingle(fields[8]);
-            if ( ptm > m_FFEStats.MaxSevPT ) 
+            pts = Convert.ToSingle(fields[8]);
+            if ( pts > m_FFEStats.MaxSevPT ) 
             {
-                m_FFEStats.MaxSevPT = ptm;
+                m_FFEStats.MaxSevPT = pts;
             }
-            if ( ptm < m_FFEStats.MinSevPT) 
+            if ( pts < m_FFEStats.MinSevPT) 
             {
-                m_FFEStats.MinSevPT = ptm;
+                m_FFEStats.MinSevPT = pts;
             }
 
-            pts = Convert.ToSingle(fields[9]);
-            if ( pts > m_FFEStats.MaxModPT ) 
+            ptm = Convert.ToSingle(fields[9]);
+            if ( ptm > m_FFEStats.MaxModPT ) 
             {
-                m_FFEStats.MaxModPT = pts;
+                m_FFEStats.MaxModPT = ptm;
             }
-            if ( pts < m_FFEStats.MinModPT) 
+            if ( ptm < m_FFEStats.MinModPT) 
             {
-                m_FFEStats.MinModPT = pts;
+                m_FFEStats.MinModPT = ptm;
             }
 
             ti = Convert.ToSingle(fields[10]);
