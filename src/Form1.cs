@@ -1000,8 +1000,8 @@ namespace FireScoping
             //Open a LMSlite dos command window to run the fire simulation, wait, then
             //process the resulting files.
             Process FFEProcess = new Process();
-            string FFEoutdir = m_LMSPath + "\\Python.exe";
-            FFEProcess.StartInfo.FileName = FFEoutdir;
+            string pythonExe = m_LMSPath + "\\Python.exe";
+            FFEProcess.StartInfo.FileName = pythonExe;
 			// In debug mode -i leaves Python interactive after the script, with the console
 			// visible. WaitForExit returns only when the interpreter exits, so the run goes on
 			// only after that console is closed.
@@ -2043,7 +2043,7 @@ namespace FireScoping
             string checkYear = null;
             string checkStand = null;
             FFEYear FFEDict = null;
-			string attHolder;
+			string fuelHolder;
             DialogResult yorn = DialogResult.None;
             FileStream csvFile = null;
             try 
@@ -2167,12 +2167,12 @@ namespace FireScoping
                                 // 4-character slices as percent 1, model 2, percent 2, model 3 and
                                 // percent 3. Example: "8  60  10  40" gives model 8 at 60 percent
                                 // and model 10 at 40 percent, and leaves model 3 at 0 and 0.
-                                string stuff = fields[20].Trim();
+                                string fuelModels = fields[20].Trim();
                                 stripchars = "\"".ToCharArray();
-                                stuff = stuff.Trim(stripchars);
+                                fuelModels = fuelModels.Trim(stripchars);
 
                                 state = 1;
-                                if (stuff.Length > 0)
+                                if (fuelModels.Length > 0)
                                 {
                                     do
                                     {
@@ -2181,10 +2181,10 @@ namespace FireScoping
                                             // The first model number must be followed by a space.
                                             // Remove keeps that space, so each later slice carries
                                             // leading blanks, which Convert.ToInt16 accepts.
-                                            int index = stuff.IndexOf(" ");
-                                            attHolder = stuff.Substring(0, index);
-                                            stuff = stuff.Remove(0, index);
-                                            points.FuelModel1.model = Convert.ToInt16(attHolder);
+                                            int index = fuelModels.IndexOf(" ");
+                                            fuelHolder = fuelModels.Substring(0, index);
+                                            fuelModels = fuelModels.Remove(0, index);
+                                            points.FuelModel1.model = Convert.ToInt16(fuelHolder);
                                             state = 2;
                                         }
                                         else
@@ -2192,36 +2192,36 @@ namespace FireScoping
                                             // The remainder must come in whole 4-character slices.
                                             // Slices after the sixth value are still cut off but
                                             // stored nowhere, because state stays at 7.
-                                            attHolder = stuff.Substring(0, 4);
-                                            stuff = stuff.Remove(0, 4);
+                                            fuelHolder = fuelModels.Substring(0, 4);
+                                            fuelModels = fuelModels.Remove(0, 4);
                                             if (state == 2)
                                             {
-                                                points.FuelModel1.percent = Convert.ToInt16(attHolder);
+                                                points.FuelModel1.percent = Convert.ToInt16(fuelHolder);
                                                 state = 3;
                                             }
 
                                             else if (state == 3)
                                             {
-                                                points.FuelModel2.model = Convert.ToInt16(attHolder);
+                                                points.FuelModel2.model = Convert.ToInt16(fuelHolder);
                                                 state = 4;
                                             }
                                             else if (state == 4)
                                             {
-                                                points.FuelModel2.percent = Convert.ToInt16(attHolder);
+                                                points.FuelModel2.percent = Convert.ToInt16(fuelHolder);
                                                 state = 5;
                                             }
                                             else if (state == 5)
                                             {
-                                                points.FuelModel3.model = Convert.ToInt16(attHolder);
+                                                points.FuelModel3.model = Convert.ToInt16(fuelHolder);
                                                 state = 6;
                                             }
                                             else if (state == 6)
                                             {
-                                                points.FuelModel3.percent = Convert.ToInt16(attHolder);
+                                                points.FuelModel3.percent = Convert.ToInt16(fuelHolder);
                                                 state = 7;
                                             }
                                         }
-                                    } while (stuff.Length > 0);
+                                    } while (fuelModels.Length > 0);
                                 }
                             }
                         }
@@ -2441,7 +2441,7 @@ namespace FireScoping
             char[] delim = " ,".ToCharArray();
             string[] fields;
             AttData points;
-            float input;
+            float totalAcres;
 
 
             FileStream csvFile = null;
@@ -2454,7 +2454,7 @@ namespace FireScoping
             }
             StreamReader csvReader = new StreamReader(csvFile);
             AttStand AttDict = null;
-            input = 0;
+            totalAcres = 0;
             points = new AttData();
             string inputStr;
             int i = 0;
@@ -2493,7 +2493,7 @@ namespace FireScoping
                         
                         AttDict = InsertAttData(AttDict, idx, points);
                                                
-                        input += holdacres;
+                        totalAcres += holdacres;
                         i += 1;
                     }
                     points = new AttData();
@@ -2504,7 +2504,7 @@ namespace FireScoping
             csvFile.Close();
             // TotalAcres and NumStands count every non-";" row, including a repeated stand id that
             // InsertAttData does not store.
-            this.TotalAcres = input;  //This is a global of the Form1 Class
+            this.TotalAcres = totalAcres;  //This is a global of the Form1 Class
             this.NumStands = i;  //This is a global of the Form1 Class
             return AttDict;
         }
@@ -2762,10 +2762,10 @@ namespace FireScoping
             for ( i = 0;  i < ClassBins.Items.Count ; i++) 
             {   
                 thebin = ClassBins.Items[i];
-                string tupper;
+                string binName;
                 float min;
                 float max;
-                tupper = thebin.SubItems[0].Text;
+                binName = thebin.SubItems[0].Text;
                 min = Convert.ToSingle(thebin.SubItems[1].Text);
                 max = Convert.ToSingle(thebin.SubItems[2].Text);
                 // Both limits are inclusive and the first matching row wins. With rows 0–10 and
@@ -2773,7 +2773,7 @@ namespace FireScoping
                 // Down buttons change the results.
                 if ( Value >= min && Value <= max ) 
                 {
-                    retValue = tupper;
+                    retValue = binName;
                     break;
                 }
             }
@@ -2789,17 +2789,17 @@ namespace FireScoping
             for ( i = 0;  i < ClassBins.Items.Count ; i++) 
             {   
                 thebin = ClassBins.Items[i];
-                string tupper;
+                string binName;
                 string cname;
 
-                tupper = thebin.SubItems[0].Text;
+                binName = thebin.SubItems[0].Text;
                 cname = thebin.SubItems[1].Text;
 
                 // The comparison with the second column is exact and case-sensitive, and the first
                 // matching row wins.
                 if (string.Compare(Value, cname) == 0)
                 {
-                    retValue = tupper;
+                    retValue = binName;
                     break;
                 }
             }
