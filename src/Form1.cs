@@ -564,7 +564,7 @@ namespace FireScoping
         private void weatherCombo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             classCombo.Items.Clear();
-            string str = weatherCombo.Text.ToString();
+            string str = weatherCombo.Text;
 			classCombo.Text = "-- Select Classification Variable --";
             this.listBins.Clear(); 
             flagClass = 0;
@@ -665,8 +665,7 @@ namespace FireScoping
         /// </summary>
         private void debugCheck_Click(object sender, System.EventArgs e)
         {
-            bool check = true;
-            if ( debugCheck.Checked == check ) 
+            if ( debugCheck.Checked == true ) 
             {
                 debugCheck.Checked = false;
             }
@@ -769,9 +768,7 @@ namespace FireScoping
         {
             ListView ltv = this.listBins; //I HATE command line redundancy.
             int numColumns = ltv.Columns.Count;
-            ListView.SelectedListViewItemCollection selectedItems = new 
-                ListView.SelectedListViewItemCollection(ltv);
-            selectedItems = ltv.SelectedItems;
+            ListView.SelectedListViewItemCollection selectedItems = ltv.SelectedItems;
             if (selectedItems.Count == 1)
             {
                 int editIndex = selectedItems[0].Index;
@@ -921,25 +918,22 @@ namespace FireScoping
 			string outdir = RunLMSTables(new string[] {"Attributes", "FVS-FFE: Potential Fire Report"}, debug);
 
 			//Process the FFE cache data files
-			string FFEFile = Directory.GetFiles(outdir, "*FVS-FFE*")[0].ToString();
+			string FFEFile = Directory.GetFiles(outdir, "*FVS-FFE*")[0];
 
             //Process FFE Data
-			FFEYear FFEDict = new FFEYear();
 			// A file whose name contains "FVS-FFE" must exist in the output folder; the first one
 			// Directory.GetFiles returns is used, and none throws at the index. InitYear limits
 			// the FFE rows to that one year, and a null InitYear keeps every year.
-			FFEDict = ProcessFFE(FFEFile, m_LMSFileData.InitYear);
+			FFEYear FFEDict = ProcessFFE(FFEFile, m_LMSFileData.InitYear);
 
 
 			//Process Attribute Data
-			string AttFile = Directory.GetFiles(outdir, "*Attributes*")[0].ToString();
+			string AttFile = Directory.GetFiles(outdir, "*Attributes*")[0];
 			// A file whose name contains "Attributes" must exist too; again the first match is
 			// used.
-			AttStand AttDict = new AttStand();
-			AttDict = ProcessAttributes(AttFile);	
+			AttStand AttDict = ProcessAttributes(AttFile);	
 
-            OutDist ClassDists = new OutDist();
-            ClassDists = CreateClassVarDists(FFEDict, AttDict);
+            OutDist ClassDists = CreateClassVarDists(FFEDict, AttDict);
             WriteToClassVarDistTemplate(ClassDists, workbook);	
 
 			statusBar.Text = ("");
@@ -2520,8 +2514,8 @@ namespace FireScoping
 			OutDist outDict = null;
             double clvr, binpoint;
             string value = null;
-			string weatherstr = weatherCombo.Text.ToString();
-            string categoryVar = classCombo.Text.ToString();
+			string weatherstr = weatherCombo.Text;
+            string categoryVar = classCombo.Text;
 
 			float acres;
 
@@ -2557,8 +2551,7 @@ namespace FireScoping
 
 							value = ClassVarValue(ffeHolder, weatherstr, categoryVar);
 
-							string cValue = null;
-							cValue = ClassName(value, ClassBins);
+							string cValue = ClassName(value, ClassBins);
 
 							// "ClassVar" uses the constant bin "The", so it holds the total acres
 							// per class and year.
@@ -2580,7 +2573,7 @@ namespace FireScoping
 							outDict = InsertOutputData(outDict, "QMD", currYear, Convert.ToString(binpoint), cValue, acres);
 
 
-							clvr = (double)sumHolder.TPA;
+							clvr = sumHolder.TPA;
 							binpoint = ClassifyValue(clvr, m_OutBinData.TPAClassWidth);
 							string tempbin = null;
 
@@ -2608,14 +2601,12 @@ namespace FireScoping
 
 
 							//binpoint in Species... and Structure... is passed on, not calculated
-							tempbin = null;
 							// Species and structure use their category text directly as the bin
 							// key.
 							tempbin = strHolder .DomSpp;
 							outDict = InsertOutputData(outDict, "Species", currYear, tempbin, cValue, acres);
 
 
-							tempbin = null;
 							tempbin = strHolder.Structure;
 							outDict = InsertOutputData(outDict, "Structure", currYear, tempbin, cValue, acres);
 
@@ -2660,11 +2651,9 @@ namespace FireScoping
 
 
 
-							tempbin = null;
 							tempbin = ffeHolder.SevFT;
 							outDict = InsertOutputData(outDict, "SevereFireType", currYear, tempbin, cValue, acres);
 
-							tempbin = null;
 							tempbin = ffeHolder.ModFT;
 							outDict = InsertOutputData(outDict, "ModerateFireType", currYear, tempbin, cValue, acres);
 
@@ -3395,11 +3384,9 @@ namespace FireScoping
 							binpoint = ClassifyValue(clvr, m_OutBinData.TIClassWidth);
 							outDict = InsertOutputData(outDict, "TorchingIndex", currYear, Convert.ToString(binpoint), "The", acres);
 
-							string tempbin = null;
-							tempbin = ffeHolder.SevFT;
+							string tempbin = ffeHolder.SevFT;
 							outDict = InsertOutputData(outDict, "SevereFireType", currYear, tempbin, "The", acres);
 
-							tempbin = null;
 							tempbin = ffeHolder.ModFT;
 							outDict = InsertOutputData(outDict, "ModerateFireType", currYear, tempbin, "The", acres);
 
@@ -3680,49 +3667,49 @@ namespace FireScoping
             
             // Default class widths feed ClassifyValue. With BA width 20, a basal area of 130 goes
             // to midpoint 130 and one of 120 to midpoint 110.
-            m_OutBinData.BAClassWidth = (float)20;
+            m_OutBinData.BAClassWidth = 20;
             m_OutBinData.BABins = 999;
             m_OutBinData.BAMax = (float)99999.9;
             m_OutBinData.BAMin = 0;
-            m_OutBinData.CBClassWidth = (float)10;
+            m_OutBinData.CBClassWidth = 10;
             m_OutBinData.CBBins = 999;
             m_OutBinData.CBMax = (float)99999.9;
             m_OutBinData.CBMin = 0;
-            m_OutBinData.CBDClassWidth = (float)1;
+            m_OutBinData.CBDClassWidth = 1;
 			m_OutBinData.CBDMultiplier = 100; //this is calculated because the .lms system writes input to .lmt file in kg/m3
             m_OutBinData.CBDBins = 999;
             m_OutBinData.CBDMax = (float)99999.9;
             m_OutBinData.CBDMin = 0;
-            m_OutBinData.CIClassWidth = (float)10;
+            m_OutBinData.CIClassWidth = 10;
             m_OutBinData.CIBins = 999;
             m_OutBinData.CIMax = (float)99999.9;
             m_OutBinData.CIMin = 0;
-            m_OutBinData.ElevClassWidth = (float)500;
+            m_OutBinData.ElevClassWidth = 500;
             m_OutBinData.ElevBins = 999;
             m_OutBinData.ElevMax = (float)99999.9;
             m_OutBinData.ElevMin = 0;
-            m_OutBinData.FLClassWidth = (float)2;
+            m_OutBinData.FLClassWidth = 2;
             m_OutBinData.FLBins = 999;
             m_OutBinData.FLMax = (float)99999.9;
             m_OutBinData.FLMin = 0;
-            m_OutBinData.BAMortClassWidth = (float)10;
+            m_OutBinData.BAMortClassWidth = 10;
             m_OutBinData.BAMortBins = 999;
-            m_OutBinData.BAMortMax = (float)100;
+            m_OutBinData.BAMortMax = 100;
             m_OutBinData.BAMortMin = 0;
-            m_OutBinData.QMDClassWidth = (float)2;
+            m_OutBinData.QMDClassWidth = 2;
             m_OutBinData.QMDBins = 999;
             m_OutBinData.QMDMax = (float)99999.9;
             m_OutBinData.QMDMin = 0;
-            m_OutBinData.SDIClassWidth = (float)25;
+            m_OutBinData.SDIClassWidth = 25;
             m_OutBinData.SDIBins = 999;
             m_OutBinData.SDIMax = (float)99999.9 ;
             m_OutBinData.SDIMin = 0;
-            m_OutBinData.TIClassWidth = (float)10;
+            m_OutBinData.TIClassWidth = 10;
             m_OutBinData.TIBins = 999;
-            m_OutBinData.TIMax = (float)500;
+            m_OutBinData.TIMax = 500;
             m_OutBinData.TIMin = 0;
-            m_OutBinData.TPAClassWidth = (float)200;
-            m_OutBinData.TPAMax = (float)2000;
+            m_OutBinData.TPAClassWidth = 200;
+            m_OutBinData.TPAMax = 2000;
             m_OutBinData.TPAMin = 0;
 			m_OutBinData.TPABins = 999;
         }
