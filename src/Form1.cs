@@ -3939,7 +3939,7 @@ namespace FireScoping
 				//Upper limit
 				column = new ColumnHeader();
 				column.Text = "Maximum";
-				column.Width = width/3;
+				column.Width = avgwidth;
 				column.TextAlign = HorizontalAlignment.Right;
 				this.InsertListBinsColumn(2, column);
 			}
